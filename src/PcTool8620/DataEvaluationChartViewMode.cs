@@ -1,0 +1,8 @@
+namespace PcTool8620
+{
+	public enum DataEvaluationChartViewMode
+	{
+		Default,
+		Fast
+	}
+}
