@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using BRARETEC.Tools;
-using BRARETEC.GUI;
 using FileUtils;
 using SYRAVIO.Comm;
 using LanguageHandler;

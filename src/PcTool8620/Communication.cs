@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using FileUtils;
-using BRARETEC.Tools;
-using BRARETEC.MessageBoxes;
-using BRARETEC.Data;
-using BRARETEC.VirtualObjects;
 using SYRAVIO.Comm;
-using SYRAVIO.VirtualObjects;
 using LanguageHandler;
 
 namespace PcTool8620

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SuperCommunication;
 using media = System.Media;
-using FirmwareFileService;
-using ProjectHelper;
 using DevExpressUtils;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -14,7 +11,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Columns;
-using TeeChart;
 using System.Threading;
 
 using System.IO.Ports;

@@ -7,10 +7,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
 using SYRAVIO.Comm;
-using MxConstants;
+using static PcTool8620.MxConstants;
 
-using SYRAVIO.Xls;
-using Cc565ProtocolCommands;
 
 
 namespace PcTool8620 {

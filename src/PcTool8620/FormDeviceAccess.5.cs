@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
-using TeeChart.Styles;
 
 
 namespace PcTool8620

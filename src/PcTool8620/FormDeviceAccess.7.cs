@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using PcTool8620.Communication;
-using PcTool8620.Ch;
-using PcTool8620.UIControls;
 
 namespace PcTool8620
 {

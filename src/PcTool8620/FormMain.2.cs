@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Steema.TeeChart.Languages;
 
 using RegistryUtils;
-using UsbLibrary;
 using CryptUtils;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Docking;
@@ -16,20 +15,8 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 
-using CommTypes;
-using LookUpUtils;
-using LookUpUtils.LookUpISO;
-using LookUpUtils.Printing;
 
-using MxComm;
-using LookUpUtils.Firmware;
-using MxBlcFiles;
-using MxCfgFiles;
-using MxParFiles;
-using BootCfgFiles;
-using MxDDFileAccess;
 
-using PcTool8620.ProjectBrowser;
 
 namespace PcTool8620
 {

@@ -11,10 +11,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.Data;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using TeeChart;
-using TeeChart.Drawing;
-using TeeChart.Styles;
-using TeeChart.Functions;
 
 namespace PcTool8620
 {

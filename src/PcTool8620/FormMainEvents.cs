@@ -10,9 +10,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
-using AdvancedTreeList;
-using SystemUtils;
-using SystemUtils.SettingsProviders.XmlFileSettingsProvider;
 
 namespace PcTool8620
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using TeeChart;
 
 namespace PcTool8620
 {

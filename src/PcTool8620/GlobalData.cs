@@ -5,7 +5,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Docking;
 using LanguageHandler;
 using XmlSettings;
-using MxConstants;
+using static PcTool8620.MxConstants;
 using FileUtils;
 
 namespace PcTool8620

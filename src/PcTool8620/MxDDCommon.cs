@@ -1,13 +1,7 @@
 using System;
 
-using BRARETEC.VirtualObjects;
-using BRARETEC.DataTypes;
-using BRARETEC.Data;
-using BRARETEC.MessageBoxes;
-using BRARETEC.Tools;
 using LanguageHandler;
 
-using HKLib = PcTool8620.MxHotkeyLib;
 using LngConst = LanguageHandler.LngConstants;
 
 namespace PcTool8620

@@ -1,6 +1,5 @@
 using System;
 
-using BRARETEC.Tools;
 
 
 namespace PcTool8620

@@ -3,15 +3,8 @@ using System.Windows.Forms;
 using DevExpress.XtraTab;
 using DevExpress.XtraNavBar;
 
-using BRARETEC.VirtualObjects;
-using BRARETEC.GUI;
-using BRARETEC.Data;
-using BRARETEC.Tools;
-using BRARETEC.DialogForms;
-using BRARETEC.MessageBoxes;
 using LanguageHandler;
 
-using VObj = BRARETEC.VirtualObjects.GuiControlLib;
 using LngConst = LanguageHandler.LngConstants;
 
 namespace PcTool8620
