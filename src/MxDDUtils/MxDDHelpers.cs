@@ -54,11 +54,11 @@ namespace MxDDUtils
 		/// </summary>
 		public static string GetMxDDBaseFolder()
 		{
-			string[] Split = Application.ExecutablePath.Split(new Char [] {'\\'});
+			string[] Split = Application.ExecutablePath.Split(System.IO.Path.DirectorySeparatorChar);
 			string Result = "";
 			for (int Index = 0; Index < Split.Length-1; Index++) 
 			{
-				Result = Result + Split[Index] + "\\";
+				Result = Result + Split[Index] + System.IO.Path.DirectorySeparatorChar;
 			}
 			Result = Result + "mxDDs" ;
 			if ( !System.IO.Directory.Exists(Result))
@@ -74,7 +74,7 @@ namespace MxDDUtils
 		public static bool ExistsMxDDDeviceFolder( string DeviceId )
 		{
 			string sMxDDBase = GetMxDDBaseFolder();
-			string sMxDDDevice = sMxDDBase + "\\" + DeviceId;
+			string sMxDDDevice = sMxDDBase + System.IO.Path.DirectorySeparatorChar + DeviceId;
 			return System.IO.Directory.Exists(sMxDDDevice);
 		}
 		
@@ -85,12 +85,12 @@ namespace MxDDUtils
 		public static bool ExistsMxDD( string DeviceId, string MxDDVersion )
 		{
 			string sMxDDBase = GetMxDDBaseFolder();
-			string sMxDDDevice = sMxDDBase + "\\" + DeviceId; 
+			string sMxDDDevice = sMxDDBase + System.IO.Path.DirectorySeparatorChar + DeviceId; 
 			if ( !System.IO.Directory.Exists(sMxDDDevice))
 			{
 				return false;
 			}
-			string sMxDDVersion = sMxDDDevice + "\\" + MxDDVersion;
+			string sMxDDVersion = sMxDDDevice + System.IO.Path.DirectorySeparatorChar + MxDDVersion;
 			if ( !System.IO.Directory.Exists(sMxDDVersion))
 			{
 				return false;
@@ -107,12 +107,12 @@ namespace MxDDUtils
 		public static string GetMxDDFile( string DeviceId, string MxDDVersion )
 		{
 			string sMxDDBase = GetMxDDBaseFolder();
-			string sMxDDDevice = sMxDDBase + "\\" + DeviceId; 
+			string sMxDDDevice = sMxDDBase + System.IO.Path.DirectorySeparatorChar + DeviceId; 
 			if ( !System.IO.Directory.Exists(sMxDDDevice))
 			{
 				throw(new System.Exception(PcTool8620.GlobalData.I.LngS("Error_MxDDAccess_MxDDDeviceFolderNotFound", sMxDDDevice, DeviceId)));
 			}
-			string sMxDDVersion = sMxDDDevice + "\\" + MxDDVersion;
+			string sMxDDVersion = sMxDDDevice + System.IO.Path.DirectorySeparatorChar + MxDDVersion;
 			if ( !System.IO.Directory.Exists(sMxDDVersion))
 			{
 				throw(new System.Exception(PcTool8620.GlobalData.I.LngS("Error_MxDDAccess_MxDDVersionFolderNotFound", sMxDDVersion, DeviceId, MxDDVersion)));

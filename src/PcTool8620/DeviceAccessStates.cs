@@ -125,12 +125,12 @@ namespace PcTool8620
 	}
 
 	/// <summary>
-	/// ForceFullUpdate asks for every line to be redrawn whether or not it changed.
+	/// COMPLETE_DATA_ADDED asks for every line to be redrawn whether or not it changed.
 	/// </summary>
 	public enum DisplayLineState
 	{
-		NotModified,
+		NO_DATA_ADDED,
 		Modified,
-		ForceFullUpdate
+		COMPLETE_DATA_ADDED
 	}
 }

@@ -132,6 +132,7 @@ namespace PcTool8620
         "Sub Header"};
             this.Chart.TabIndex = 0;
             this.Chart.Walls.Visible = false;
+            this.Chart.BeforeDrawAxes += new Steema.TeeChart.PaintChartEventHandler(this.Chart_BeforeDrawAxes);
             this.line1.Brush.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.line1.Brush.Solid = false;
             this.line1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));

@@ -295,9 +295,9 @@ namespace PcTool8620 {
 
             bool TheFirmwareUpdateProcessIsInRestartState = false;
             // This range test depends on the enum ordering: every state from RestartDeviceSent up
-            // to WaitNewFirmwareStarted counts as "device restarting". Reordering the enum members
+            // to CallUpdateFunctionStart counts as "device restarting". Reordering the enum members
             // changes which cancellations trigger the extra warning.
-            if ((m_DeviceAccessFirmwareUpdateState >= DeviceAccessFirmwareUpdateState.RestartDeviceSent) && (m_DeviceAccessFirmwareUpdateState <= DeviceAccessFirmwareUpdateState.WaitNewFirmwareStarted)) {
+            if ((m_DeviceAccessFirmwareUpdateState >= DeviceAccessFirmwareUpdateState.RestartDeviceSent) && (m_DeviceAccessFirmwareUpdateState <= DeviceAccessFirmwareUpdateState.CallUpdateFunctionStart)) {
                 TheFirmwareUpdateProcessIsInRestartState = true;
             }
             m_TopLevelAction = DeviceAccessTopLevelAction.None;

@@ -741,7 +741,7 @@ namespace PcTool8620
 
                 // This range of actions covers connection setup through the start of remote
                 // control, which is where automatic COM port detection runs.
-                if (   (m_TopLevelAction >= DeviceAccessTopLevelAction.GetDisplayDimension)
+                if (   (m_TopLevelAction >= DeviceAccessTopLevelAction.InitCommStarted)
                     && (m_TopLevelAction <= DeviceAccessTopLevelAction.BeginRemoteControlReceived))
                 {
                     // While ports are being probed, a failure only marks the current port as
@@ -787,12 +787,12 @@ namespace PcTool8620
         public bool IsConnectionEstablished()
         {
             // Established needs a connection object with a real type and a state of at least
-            // CommInitiated; this relies on the order of the state values.
+            // Connected; this relies on the order of the state values.
             if (m_SuperCommEx != null)
             {
                 if (m_SuperCommEx.Type != CommType.None)
                 {
-                    if (m_CommState >= DeviceAccessCommState.CommInitiated)
+                    if (m_CommState >= DeviceAccessCommState.Connected)
                     {
                         return true;
                     }

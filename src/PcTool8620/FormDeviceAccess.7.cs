@@ -924,7 +924,7 @@ namespace PcTool8620
                                             {
                                                 ComboBoxFirmwareUpdateConnPort.Properties.Items.Add("AUTO");
                                             }
-                                            foreach (string s in System.IO.Ports.SerialPort.GetPortNames())
+                                            foreach (string s in SYRAVIO.Comm.SuperCom.GetPortNames())
                                             {
                                                 ComboBoxFirmwareUpdateConnPort.Properties.Items.Add(s);
 

@@ -443,7 +443,7 @@ namespace PcTool8620
                 // "AUTO" is always the first item, at index 0; the serial connect step treats
                 // index 0 as the request for automatic port detection.
                 ComboBoxConnSerialPort.Properties.Items.Add("AUTO");
-                sComPortList = System.IO.Ports.SerialPort.GetPortNames();
+                sComPortList = SYRAVIO.Comm.SuperCom.GetPortNames();
                 foreach (string sComPortTmp in sComPortList)
                 {
                     sComPort = sComPortTmp;
@@ -458,7 +458,7 @@ namespace PcTool8620
 				}
                 // The modem list has no "AUTO" entry.
                 ComboBoxConnModemPort.Properties.Items.Clear();
-                sComPortList = System.IO.Ports.SerialPort.GetPortNames();
+                sComPortList = SYRAVIO.Comm.SuperCom.GetPortNames();
                 foreach (string sComPortTmp in sComPortList)
                 {
                     sComPort = sComPortTmp;
@@ -857,7 +857,7 @@ namespace PcTool8620
                 bool bLastComPortFound;
 
                 // Alle verfuegbaren COM-Ports ermitteln
-                sPortList = System.IO.Ports.SerialPort.GetPortNames();
+                sPortList = SYRAVIO.Comm.SuperCom.GetPortNames();
                 foreach (string sPortTmp in sPortList)
                 {
                     sComPort = sPortTmp;

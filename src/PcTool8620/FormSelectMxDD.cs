@@ -134,7 +134,7 @@ namespace PcTool8620
 			foreach(string F in Folders)
 			{
 				Folder = F;
-				Split = Folder.Split('\\');
+				Split = Folder.Split(System.IO.Path.DirectorySeparatorChar);
 
 				Item = new ComboBoxItemEx();
 				// The last path segment is the device ID, e.g. "C:\Base\DevA" gives "DevA". Tag
@@ -387,7 +387,7 @@ namespace PcTool8620
 				foreach(string F in Folders)
 				{
 					Folder = F;
-					Split = Folder.Split('\\');
+					Split = Folder.Split(System.IO.Path.DirectorySeparatorChar);
 					FolderDevice = Split[Split.Length - 1];
 
 					if(m_SelectedDevice == FolderDevice)
@@ -407,7 +407,7 @@ namespace PcTool8620
 			RunningIndex = 0;
 			foreach(string MxDDVersionFolder in MxDDVersionFolders)
 			{
-				Split = MxDDVersionFolder.Split('\\');
+				Split = MxDDVersionFolder.Split(System.IO.Path.DirectorySeparatorChar);
 				// Only the first file with the mxDD extension in each version folder is loaded.
 				// Folders with no such file are skipped silently.
 				MxDDFiles = System.IO.Directory.GetFiles(MxDDVersionFolder, "*" + MxConstants.MxDDFileExtension);

@@ -166,7 +166,7 @@ namespace PcTool8620
                 // so relative language file names can be appended to it. Example: for
                 // "C:\dev\ctl.mxdd" the last segment is "ctl.mxdd", and LastPath becomes
                 // "C:\dev\".
-                String[] LastDir = m_FileName.Split('\\');
+                String[] LastDir = m_FileName.Split(Path.DirectorySeparatorChar);
                 String LastPath = m_FileName.Replace((String)LastDir.GetValue(LastDir.Length - 1), "");
                 Reset();
 
