@@ -1535,8 +1535,13 @@ namespace PcTool8620
             ShowFormProjectGeneric(Slot.FormProjectGeneric);
         }
 
+        /// <summary>
+        /// The view is put into the main panel first: building it asks which of its parts are
+        /// visible, which they are only there.
+        /// </summary>
         private void ShowFormProjectGeneric(FormProjectGeneric Form)
         {
+            ShowContent(Form);
             if (Form.m_CreateViewDone)
             {
                 Form.UpdateView(true);
@@ -1545,8 +1550,6 @@ namespace PcTool8620
             {
                 Form.CreateView();
             }
-            ShowContent(Form);
-            var cbt = (DevExpress.XtraEditors.ComboBoxEdit)typeof(FormProjectGeneric).GetField("ComboBoxType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Form); Console.Error.WriteLine("DBGPRJ items=" + cbt.Properties.Items.Count + " sel=" + cbt.SelectedIndex + " en=" + cbt.Enabled + " vis=" + cbt.Visible + " text=" + cbt.Text + " ev=" + cbt.EditValue);
         }
 
         /// <summary>

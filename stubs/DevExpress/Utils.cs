@@ -217,25 +217,24 @@ namespace DevExpress.Utils.Menu
 	{
 	}
 
-	/// <summary>An editor's context menu; shown through a ContextMenuStrip.</summary>
+	/// <summary>An editor's context menu; shown through a Windows Forms ContextMenu.</summary>
 	public class DXPopupMenu : DXMenuItem
 	{
 		private DXMenuItemCollection m_Items = new DXMenuItemCollection();
 
 		public DXMenuItemCollection Items { get { return m_Items; } }
 
-		/// <summary>Puts the items into a Windows Forms menu strip.</summary>
-		public void FillStrip( ToolStrip strip )
+		/// <summary>Puts the items into a Windows Forms context menu.</summary>
+		public void FillMenu( System.Windows.Forms.Menu menu )
 		{
-			strip.Items.Clear();
+			menu.MenuItems.Clear();
 			foreach( DXMenuItem item in m_Items )
 			{
-				if( item.BeginGroup && strip.Items.Count > 0 ) strip.Items.Add( new ToolStripSeparator() );
+				if( item.BeginGroup && menu.MenuItems.Count > 0 ) menu.MenuItems.Add( "-" );
 				DXMenuItem current = item;
-				ToolStripMenuItem mi = new ToolStripMenuItem( item.Caption );
+				MenuItem mi = new MenuItem( item.Caption, delegate { current.OnClick(); } );
 				mi.Enabled = item.Enabled;
-				mi.Click += delegate { current.OnClick(); };
-				strip.Items.Add( mi );
+				menu.MenuItems.Add( mi );
 			}
 		}
 	}

@@ -98,7 +98,6 @@ namespace DevExpress.XtraBars
 			bool Shown = m_Visibility == BarItemVisibility.Always;
 			view.Text = m_Caption;
 			bool OnBar = info.Kind == BarViewKind.ToolBar || info.Kind == BarViewKind.StatusBar;
-			view.ToolTipText = m_Hint != "" || !OnBar ? m_Hint : m_Caption;
 			view.Enabled = m_Enabled;
 			view.Available = Shown;
 			if (info.Separator != null) info.Separator.Available = Shown;
@@ -112,9 +111,19 @@ namespace DevExpress.XtraBars
 			if (MI != null && m_ItemShortcut != null && info.Kind == BarViewKind.Menu) MI.ShortcutKeys = m_ItemShortcut.Key;
 		}
 
+		/// <summary>Updates a view; its tooltip is the hint, or on a bar the caption when only the glyph shows.</summary>
+		internal void RefreshView(ToolStripItem view)
+		{
+			LinkView Info = (LinkView)view.Tag;
+			UpdateView(view, Info);
+			bool OnBar = Info.Kind == BarViewKind.ToolBar || Info.Kind == BarViewKind.StatusBar;
+			bool TextShown = view.DisplayStyle == ToolStripItemDisplayStyle.Text || view.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText;
+			view.ToolTipText = m_Hint != "" ? m_Hint : (OnBar && !TextShown ? m_Caption : "");
+		}
+
 		internal void UpdateViews()
 		{
-			foreach (ToolStripItem V in Views.ToArray()) UpdateView(V, (LinkView)V.Tag);
+			foreach (ToolStripItem V in Views.ToArray()) RefreshView(V);
 		}
 
 		/// <summary>Called when a view is clicked (or its shortcut pressed).</summary>
@@ -172,7 +181,7 @@ namespace DevExpress.XtraBars
 				V.Click += View_Click;
 				L.Item.Views.Add(V);
 				// Set up before it is added: Mono registers a menu shortcut only when the entry is added.
-				L.Item.UpdateView(V, Info);
+				L.Item.RefreshView(V);
 				target.Add(V);
 			}
 		}
@@ -683,7 +692,6 @@ namespace DevExpress.XtraBars
 			view.Available = Shown;
 			// Mono leaves the hosted control on screen when its host is hidden.
 			H.Control.Visible = Shown;
-			view.ToolTipText = Hint;
 			if (info.Separator != null) info.Separator.Available = Shown;
 			view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
 			int W = info.Link.UserWidth > 0 ? info.Link.UserWidth : m_Width;
@@ -724,7 +732,7 @@ namespace DevExpress.XtraBars
 				N.Tag = Info;
 				Owner.Items.Insert(At, N);
 				Views.Add(N);
-				UpdateView(N, Info);
+				RefreshView(N);
 			}
 		}
 	}

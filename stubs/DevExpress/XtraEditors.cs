@@ -235,9 +235,9 @@ namespace DevExpress.XtraEditors
 			m_TextBox.KeyDown += TextBox_KeyDown;
 			m_TextBox.MouseWheel += TextBox_MouseWheel;
 			m_TextBox.Leave += TextBox_Leave;
-			ContextMenuStrip menu = new ContextMenuStrip();
-			menu.Opening += EditMenu_Opening;
-			m_TextBox.ContextMenuStrip = menu;
+			ContextMenu menu = new ContextMenu();
+			menu.Popup += EditMenu_Popup;
+			m_TextBox.ContextMenu = menu;
 			ApplyProperties();
 			UpdateInner();
 		}
@@ -371,9 +371,8 @@ namespace DevExpress.XtraEditors
 			finally { m_Leaving = false; }
 		}
 
-		private void EditMenu_Opening( object sender, CancelEventArgs e )
+		private void EditMenu_Popup( object sender, EventArgs e )
 		{
-			ContextMenuStrip strip = (ContextMenuStrip)sender;
 			TextBox tb = m_TextBox;
 			bool canEdit = !tb.ReadOnly;
 			bool hasSelection = tb.SelectionLength > 0;
@@ -386,8 +385,7 @@ namespace DevExpress.XtraEditors
 			AddMenuItem( menu, L.GetLocalizedString( StringId.TextEditMenuDelete ), canEdit && hasSelection, false, delegate { tb.SelectedText = ""; } );
 			AddMenuItem( menu, L.GetLocalizedString( StringId.TextEditMenuSelectAll ), tb.TextLength > 0, true, delegate { tb.SelectAll(); } );
 			Properties.RaiseBeforeShowMenu( this, new BeforeShowMenuEventArgs( menu ) );
-			menu.FillStrip( strip );
-			e.Cancel = strip.Items.Count == 0;
+			menu.FillMenu( (ContextMenu)sender );
 		}
 
 		private static void AddMenuItem( DXPopupMenu menu, string caption, bool enabled, bool beginGroup, EventHandler click )

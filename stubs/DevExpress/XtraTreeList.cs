@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -865,7 +866,14 @@ namespace DevExpress.XtraTreeList
 			UpdateLayout();
 			Graphics g = e.Graphics;
 			Rectangle area = ViewArea;
-			g.Clear( BackOf( m_Appearance.Empty, SystemColors.Window ) );
+			// The space without rows; BackColor2 makes it a gradient.
+			AppearanceObject empty = m_Appearance.Empty;
+			Color emptyBack = BackOf( empty, SystemColors.Window );
+			if( empty.Options.UseBackColor && !empty.BackColor2.IsEmpty && ClientSize.Width > 0 && ClientSize.Height > 0 )
+			{
+				using( LinearGradientBrush b = new LinearGradientBrush( ClientRectangle, emptyBack, empty.BackColor2, empty.GradientMode ) ) g.FillRectangle( b, ClientRectangle );
+			}
+			else g.Clear( emptyBack );
 
 			int header = HeaderHeight;
 			int rowHeight = RowHeight;

@@ -131,25 +131,19 @@ namespace Device
 			using (Graphics g = Graphics.FromImage(bitmap))
 			{
 				g.Clear(Color.Black);
-				g.TextRenderingHint = TextRenderingHint.SingleBitPerPixel;
+				g.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
 				for (int line = 0; line < text.Length; line++)
-				{
-					Brush brush = Brushes.White;
-					if (line == 3 + m_Cursor)
-					{
-						g.FillRectangle(Brushes.White, 0, line * 8, Width, 8);
-						brush = Brushes.Black;
-					}
-					g.DrawString(text[line] ?? "", m_Font, brush, 0, line * 8 - 1);
-				}
+					g.DrawString(text[line] ?? "", m_Font, Brushes.White, 0, line * 8 - 1);
 
+				// a pixel is lit where the smoothed text covers it to about a quarter or more
 				for (int line = 0; line < m_Pages.Length; line++)
 				{
 					for (int x = 0; x < Width; x++)
 					{
 						byte column = 0;
 						for (int bit = 0; bit < 8; bit++)
-							if (bitmap.GetPixel(x, line * 8 + bit).R > 127) column |= (byte)(1 << bit);
+							if (bitmap.GetPixel(x, line * 8 + bit).R > 70) column |= (byte)(1 << bit);
+						if (line == 3 + m_Cursor) column ^= 0xFF;   // the selected menu line is shown inverted
 						if (column == m_Pages[line][x]) continue;
 						m_Pages[line][x] = column;
 						if (m_ChangedFrom[line] < 0) m_ChangedFrom[line] = m_ChangedTo[line] = x;

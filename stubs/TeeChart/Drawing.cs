@@ -27,7 +27,7 @@ namespace Steema.TeeChart.Drawing
 
     public class ChartPen
     {
-        public ChartPen(Color color, int width)
+        internal ChartPen(Color color, int width)
         {
             Color = color;
             Width = width;
@@ -58,7 +58,7 @@ namespace Steema.TeeChart.Drawing
     {
         private Gradient m_Gradient = new Gradient();
 
-        public ChartBrush(Color color)
+        internal ChartBrush(Color color)
         {
             Color = color;
             Solid = true;

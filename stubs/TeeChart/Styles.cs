@@ -42,7 +42,7 @@ namespace Steema.TeeChart.Styles
     {
         private List<double> m_Values = new List<double>();
 
-        public ValueList(ValueListOrder order)
+        internal ValueList(ValueListOrder order)
         {
             Order = order;
             DataMember = "";
@@ -61,7 +61,7 @@ namespace Steema.TeeChart.Styles
     {
         private int m_ValueIndex;
 
-        public GetSeriesMarkEventArgs(int valueIndex, string markText)
+        internal GetSeriesMarkEventArgs(int valueIndex, string markText)
         {
             m_ValueIndex = valueIndex;
             MarkText = markText;

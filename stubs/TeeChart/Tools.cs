@@ -30,7 +30,7 @@ namespace Steema.TeeChart.Tools
         private double m_XValue;
         private double m_YValue;
 
-        public CursorChangeEventArgs(double xValue, double yValue)
+        internal CursorChangeEventArgs(double xValue, double yValue)
         {
             m_XValue = xValue;
             m_YValue = yValue;
