@@ -47,6 +47,8 @@ namespace PcTool8620
         /// <summary>
         /// Closing the window closes the project, after asking to save changes. A refusal keeps
         /// the window open and tells the main form, so that closing the application stops too.
+        /// Otherwise the explorer and the content panel are given back here, before the window
+        /// and its controls are disposed, so that they serve the next project window.
         /// </summary>
         private void FormProject_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -61,16 +63,10 @@ namespace PcTool8620
                 {
                     e.Cancel = true;
                     GlobalData.I.FormMain.CloseProjectCancelled = true;
+                    return;
                 }
             }
-        }
 
-        /// <summary>
-        /// Gives the explorer and the content panel back, so that they are not disposed with this
-        /// window and serve the next project window.
-        /// </summary>
-        private void FormProject_FormClosed(object sender, FormClosedEventArgs e)
-        {
             GlobalData.I.AppUserSettings.SetSettingValue("FormProject_SplitContainerMain_SplitterPosition", SplitContainerMain.SplitterDistance.ToString());
 
             FormProjectExplorer Explorer = GlobalData.I.ProjectExplorer;
@@ -100,6 +96,7 @@ namespace PcTool8620
             // SplitContainerMain
             // 
             this.SplitContainerMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.SplitContainerMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.SplitContainerMain.Location = new System.Drawing.Point(0, 0);
             this.SplitContainerMain.Name = "SplitContainerMain";
             this.SplitContainerMain.Size = new System.Drawing.Size(1000, 700);
@@ -115,7 +112,6 @@ namespace PcTool8620
             this.Name = "FormProject";
             this.Text = "Project";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormProject_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormProject_FormClosed);
             this.SplitContainerMain.ResumeLayout(false);
             this.ResumeLayout(false);
         }

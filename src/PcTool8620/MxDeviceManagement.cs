@@ -169,7 +169,7 @@ namespace PcTool8620
 		public void CreateBackupFile()
 		{
 			CopyFilesHelper CopyHelper = new CopyFilesHelper();
-			CopyHelper.AddFile( new CopyFilesHelperItem( m_StandardFileName, GlobalData.I.ApplicationAutoBackupPath + "\\AutoBackup_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss")+ ".devices" ) );
+			CopyHelper.AddFile( new CopyFilesHelperItem( m_StandardFileName, GlobalData.I.ApplicationAutoBackupPath + Path.DirectorySeparatorChar + "AutoBackup_" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss")+ ".devices" ) );
 			
 			int iErrors = CopyHelper.CopyFiles(true, false);
 

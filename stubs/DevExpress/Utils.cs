@@ -112,7 +112,8 @@ namespace DevExpress.Utils
 		public void ApplyTo( Control c )
 		{
 			if( c == null ) return;
-			if( m_BackColor != Color.Empty ) c.BackColor = m_BackColor;
+			// A see-through color leaves the control's own background.
+			if( m_BackColor != Color.Empty && m_BackColor.A == 255 ) c.BackColor = m_BackColor;
 			if( m_ForeColor != Color.Empty ) c.ForeColor = m_ForeColor;
 			if( m_Font != null ) c.Font = m_Font;
 		}

@@ -96,8 +96,8 @@ namespace DevExpress.XtraBars
 		internal virtual void UpdateView(ToolStripItem view, LinkView info)
 		{
 			bool Shown = m_Visibility == BarItemVisibility.Always;
-			view.Text = m_Caption;
 			bool OnBar = info.Kind == BarViewKind.ToolBar || info.Kind == BarViewKind.StatusBar;
+			view.Text = m_Caption;
 			view.Enabled = m_Enabled;
 			view.Available = Shown;
 			if (info.Separator != null) info.Separator.Available = Shown;
@@ -118,6 +118,7 @@ namespace DevExpress.XtraBars
 			UpdateView(view, Info);
 			bool OnBar = Info.Kind == BarViewKind.ToolBar || Info.Kind == BarViewKind.StatusBar;
 			bool TextShown = view.DisplayStyle == ToolStripItemDisplayStyle.Text || view.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText;
+			view.AutoToolTip = false;
 			view.ToolTipText = m_Hint != "" ? m_Hint : (OnBar && !TextShown ? m_Caption : "");
 		}
 

@@ -334,6 +334,9 @@ namespace DevExpress.XtraBars
 				if (m_Strip.Parent != null) m_Strip.Parent.Controls.Remove(m_Strip);
 				if (H != null) H.Controls.Add(m_Strip);
 			}
+			// The main menu bar is the form's menu: a maximized MDI child puts its window buttons there.
+			Form F = Manager.Form as Form;
+			if (m_Strip is MenuStrip && F != null) F.MainMenuStrip = (MenuStrip)m_Strip;
 			if (H != null) H.PerformLayout();
 		}
 

@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors
 
 		protected override void OnPaintBackground( PaintEventArgs e )
 		{
+			base.OnPaintBackground( e );
 			Rectangle r = ClientRectangle;
 			if( Appearance.BackColor != Color.Empty && Appearance.BackColor2 != Color.Empty && r.Width > 0 && r.Height > 0 )
 			{
@@ -47,9 +48,7 @@ namespace DevExpress.XtraEditors
 				{
 					e.Graphics.FillRectangle( b, r );
 				}
-				return;
 			}
-			base.OnPaintBackground( e );
 		}
 	}
 

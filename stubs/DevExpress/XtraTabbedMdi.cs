@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress library (namespace DevExpress.XtraTabbedMdi), written for PcTool8620.
-// While MdiParent is set, the MDI children fill the client area without borders and a tab strip
-// above them switches between them; MdiParent = null gives back ordinary MDI windows.
+// While MdiParent is set, the MDI children fill the client area (docked, without borders) and a tab
+// strip above them switches between them; MdiParent = null gives back ordinary MDI windows.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -52,7 +52,6 @@ namespace DevExpress.XtraTabbedMdi
 			m_MdiParent.Controls.Add( m_Strip );
 			m_MdiParent.MdiChildActivate += MdiParent_MdiChildActivate;
 			foreach( Form f in m_MdiParent.MdiChildren ) AddChild( f );
-			if( m_MdiParent.ActiveMdiChild != null ) m_MdiParent.ActiveMdiChild.WindowState = FormWindowState.Maximized;
 			RefreshStrip();
 		}
 
@@ -63,11 +62,7 @@ namespace DevExpress.XtraTabbedMdi
 			m_MdiParent.Controls.Remove( m_Strip );
 			m_Strip.Dispose();
 			m_Strip = null;
-			foreach( Form f in m_Children.ToArray() )
-			{
-				RemoveChild( f );
-				f.WindowState = FormWindowState.Normal;
-			}
+			foreach( Form f in m_Children.ToArray() ) RemoveChild( f );
 		}
 
 		private void AddChild( Form f )
@@ -76,7 +71,8 @@ namespace DevExpress.XtraTabbedMdi
 			m_Children.Add( f );
 			m_Borders[f] = f.FormBorderStyle;
 			f.FormBorderStyle = FormBorderStyle.None;
-			f.WindowState = FormWindowState.Maximized;
+			f.WindowState = FormWindowState.Normal;
+			f.Dock = DockStyle.Fill;
 			f.TextChanged += Child_TextChanged;
 			f.FormClosed += Child_FormClosed;
 		}
@@ -87,15 +83,17 @@ namespace DevExpress.XtraTabbedMdi
 			f.TextChanged -= Child_TextChanged;
 			f.FormClosed -= Child_FormClosed;
 			FormBorderStyle border;
-			if( m_Borders.TryGetValue( f, out border ) && !f.IsDisposed ) f.FormBorderStyle = border;
+			if( m_Borders.TryGetValue( f, out border ) && !f.IsDisposed )
+			{
+				f.Dock = DockStyle.None;
+				f.FormBorderStyle = border;
+			}
 			m_Borders.Remove( f );
 		}
 
 		private void MdiParent_MdiChildActivate( object sender, EventArgs e )
 		{
 			foreach( Form f in m_MdiParent.MdiChildren ) AddChild( f );
-			Form active = m_MdiParent.ActiveMdiChild;
-			if( active != null && active.WindowState != FormWindowState.Maximized ) active.WindowState = FormWindowState.Maximized;
 			RefreshStrip();
 		}
 

@@ -229,6 +229,12 @@ namespace DevExpress.XtraTreeList
 		private bool m_LayoutDirty = true;
 		private int m_TopRow;
 		private int m_LeftOffset;
+
+		// Dragging a column's header edge: the shown column, where the drag began, and the widths then.
+		private int m_SizingColumn = -1;
+		private int m_SizingStartX;
+		private int m_SizingStartWidth;
+		private int m_SizingNextStartWidth;
 		private VScrollBar m_VScroll = new VScrollBar();
 		private HScrollBar m_HScroll = new HScrollBar();
 
@@ -761,9 +767,68 @@ namespace DevExpress.XtraTreeList
 			e.Handled = true;
 		}
 
+		/// <summary>The shown column whose right header edge lies at the point, or -1.</summary>
+		private int HeaderEdgeAt( Point pt )
+		{
+			UpdateLayout();
+			Rectangle area = ViewArea;
+			if( pt.Y < area.Top || pt.Y >= area.Top + HeaderHeight ) return -1;
+			for( int i = 0; i < m_ShownColumns.Count; i++ )
+			{
+				// With AutoWidth the last column only takes what is left, so its edge does not move.
+				if( m_OptionsView.AutoWidth && i == m_ShownColumns.Count - 1 ) break;
+				TreeListColumn col = m_ShownColumns[i];
+				int right = ColumnLeft( i ) + m_ShownWidths[i];
+				if( Math.Abs( pt.X - right ) <= 3 && col.OptionsColumn.AllowSize && !col.OptionsColumn.FixedWidth ) return i;
+			}
+			return -1;
+		}
+
+		protected override void OnMouseMove( MouseEventArgs e )
+		{
+			base.OnMouseMove( e );
+			if( m_SizingColumn < 0 )
+			{
+				Cursor = HeaderEdgeAt( e.Location ) >= 0 ? Cursors.VSplit : Cursors.Default;
+				return;
+			}
+			// Dragging a header edge: the column takes the change; with AutoWidth its right
+			// neighbour gives it up, so the total stays.
+			TreeListColumn col = m_ShownColumns[m_SizingColumn];
+			int change = Math.Max( col.MinWidth, m_SizingStartWidth + e.X - m_SizingStartX ) - m_SizingStartWidth;
+			if( m_OptionsView.AutoWidth )
+			{
+				TreeListColumn next = m_ShownColumns[m_SizingColumn + 1];
+				change = Math.Min( change, m_SizingNextStartWidth - next.MinWidth );
+				next.Width = m_SizingNextStartWidth - change;
+			}
+			col.Width = m_SizingStartWidth + change;
+		}
+
+		protected override void OnMouseUp( MouseEventArgs e )
+		{
+			base.OnMouseUp( e );
+			m_SizingColumn = -1;
+		}
+
 		protected override void OnMouseDown( MouseEventArgs e )
 		{
 			if( CanFocus ) Focus();
+			int edge = e.Button == MouseButtons.Left ? HeaderEdgeAt( e.Location ) : -1;
+			if( edge >= 0 )
+			{
+				// With AutoWidth the shown widths become the columns' widths, so a drag moves the edge 1:1.
+				if( m_OptionsView.AutoWidth )
+				{
+					for( int i = 0; i < m_ShownColumns.Count; i++ ) m_ShownColumns[i].Width = m_ShownWidths[i];
+					m_SizingNextStartWidth = m_ShownWidths[edge + 1];
+				}
+				m_SizingColumn = edge;
+				m_SizingStartX = e.X;
+				m_SizingStartWidth = m_ShownWidths[edge];
+				base.OnMouseDown( e );
+				return;
+			}
 			TreeListHitInfo hit = CalcHitInfo( e.Location );
 			if( hit.Node != null )
 			{
@@ -1012,7 +1077,7 @@ namespace DevExpress.XtraTreeList
 			}
 			if( m_OptionsView.ShowHorzLines )
 			{
-				using( Pen p = new Pen( BackOf( m_Appearance.HorzLine, SystemColors.ControlLight ) ) ) g.DrawLine( p, columnsArea.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1 );
+				using( Pen p = new Pen( BackOf( m_Appearance.HorzLine, SystemColors.ControlLight ) ) ) g.DrawLine( p, columnsArea.Left, bounds.Bottom - 1, ColumnLeft( m_ShownColumns.Count ) - 1, bounds.Bottom - 1 );
 			}
 			g.Clip = clip;
 

@@ -8,8 +8,10 @@
 // - Modem: RS_ConnectEx sends the init and dial strings as AT commands over the serial line and waits
 //   for CONNECT; RSH_HangUp drops DTR, RS_HangUp sends "+++" and ATH0.
 // - TCP/IP: client sockets (ComType 22), address "ip:port" given to RS_ConnectEx.
-// - Received bytes wait in the channel's receive buffer (ComBufCount, ComReadEx); the event procedures
-//   set with ComGetSetEventProc are called on connect and hang-up (SCOMM_EV_CD), and for triggers.
+// - Received bytes are taken from the line into the channel's receive buffer whenever the program asks
+//   for them (ComBufCount, ComReadEx, ReadBuffer...). The event procedure set with ComGetSetEventProc
+//   hears connect and hang-up (SCOMM_EV_CD), and the event char, triggers and the receive count as the
+//   bytes are taken in.
 // Not served: TAPI, ISDN/CAPI, socket servers and the file transfer protocols; nothing in the program
 // reaches them, and those calls answer as for a missing device.
 using System;
