@@ -3859,9 +3859,9 @@ namespace PcTool8620
 			Graphics G = this.CreateGraphics();
 			int Max = 0;
 			int Width;
-			foreach( string TextItem in Edit.Properties.Items )
+			foreach( object TextItem in Edit.Properties.Items )
 			{
-				Width = (int)G.MeasureString( TextItem, Edit.Font ).ToPointF().X;
+				Width = (int)G.MeasureString( TextItem.ToString(), Edit.Font ).ToPointF().X;
 				if( Width > Max )
 				{
 					Max = Width;

@@ -115,7 +115,10 @@ namespace DevExpress.XtraBars
 		internal void RefreshView(ToolStripItem view)
 		{
 			LinkView Info = (LinkView)view.Tag;
+			bool WasAvailable = view.Available;
 			UpdateView(view, Info);
+			// Under Mono an item shown again stays off screen until its strip lays out anew.
+			if (view.Available != WasAvailable && view.Owner != null) view.Owner.PerformLayout();
 			bool OnBar = Info.Kind == BarViewKind.ToolBar || Info.Kind == BarViewKind.StatusBar;
 			bool TextShown = view.DisplayStyle == ToolStripItemDisplayStyle.Text || view.DisplayStyle == ToolStripItemDisplayStyle.ImageAndText;
 			view.AutoToolTip = false;

@@ -26,6 +26,8 @@ namespace DevExpress.XtraEditors
 			Appearance = new AppearanceObject();
 			Appearance.Changed += delegate { Appearance.ApplyTo( this ); Invalidate(); };
 			LookAndFeel = new UserLookAndFeel();
+			// Paints its own background rather than its parent's.
+			BackColor = SystemColors.Control;
 			OnBorderStyleChanged();
 		}
 
@@ -57,6 +59,7 @@ namespace DevExpress.XtraEditors
 	{
 		public GroupControl()
 		{
+			BackColor = SystemColors.Control;
 			LookAndFeel = new UserLookAndFeel();
 		}
 
@@ -77,6 +80,7 @@ namespace DevExpress.XtraEditors
 		public XtraScrollableControl()
 		{
 			AutoScroll = true;
+			BackColor = SystemColors.Control;
 			Appearance = new AppearanceObject();
 			Appearance.Changed += delegate { Appearance.ApplyTo( this ); };
 		}
@@ -140,12 +144,13 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>A text label; sizes itself to its text.</summary>
+	/// <summary>A text label; sizes itself to its text and shows its parent's background.</summary>
 	public class LabelControl : Label
 	{
 		public LabelControl()
 		{
 			AutoSize = true;
+			BackColor = Color.Transparent;
 			Appearance = new AppearanceObject();
 			Appearance.Changed += delegate { Appearance.ApplyTo( this ); };
 		}

@@ -87,10 +87,16 @@ namespace DevExpress.XtraEditors
 			if( m_Inner != null && m_Inner.CanFocus ) m_Inner.Focus();
 		}
 
+		/// <summary>The border that is shown.</summary>
+		protected virtual BorderStyles ShownBorderStyle
+		{
+			get { return m_BorderStyle; }
+		}
+
 		protected virtual void OnBorderStyleChanged()
 		{
 			TextBoxBase tb = m_Inner as TextBoxBase;
-			if( tb != null ) tb.BorderStyle = ToWinFormsBorder( m_BorderStyle );
+			if( tb != null ) tb.BorderStyle = ToWinFormsBorder( ShownBorderStyle );
 		}
 
 		internal static System.Windows.Forms.BorderStyle ToWinFormsBorder( BorderStyles style )
@@ -210,7 +216,13 @@ namespace DevExpress.XtraEditors
 		protected virtual void OnPropertiesChanged()
 		{
 			if( InnerControl != null ) m_Properties.Appearance.ApplyTo( InnerControl );
-			if( m_Properties.BorderStyle != BorderStyles.Default && BorderStyle == BorderStyles.Default ) BorderStyle = m_Properties.BorderStyle;
+			OnBorderStyleChanged();
+		}
+
+		/// <summary>The editor's own border if set, else the one of its Properties.</summary>
+		protected override BorderStyles ShownBorderStyle
+		{
+			get { return BorderStyle != BorderStyles.Default ? BorderStyle : m_Properties.BorderStyle; }
 		}
 
 		/// <summary>Text of a value as the editor shows it.</summary>
@@ -224,7 +236,6 @@ namespace DevExpress.XtraEditors
 	public class TextEdit : BaseEdit
 	{
 		private TextBox m_TextBox;
-		private bool m_Leaving;
 
 		public TextEdit()
 		{
@@ -290,11 +301,6 @@ namespace DevExpress.XtraEditors
 			return false;
 		}
 
-		protected override void OnBorderStyleChanged()
-		{
-			if( m_TextBox != null ) m_TextBox.BorderStyle = ToWinFormsBorder( BorderStyle );
-		}
-
 		protected override string GetDisplayText( object value )
 		{
 			if( value == null || value is string ) return (string)value ?? "";
@@ -309,7 +315,7 @@ namespace DevExpress.XtraEditors
 			if( m_TextBox.Text != text ) m_TextBox.Text = text;
 		}
 
-		/// <summary>The value the typed text stands for; null if the text is no valid value.</summary>
+		/// <summary>The value the typed text stands for; valid is false if the text is no valid value.</summary>
 		protected virtual object ParseText( string text, out bool valid )
 		{
 			valid = true;
@@ -365,10 +371,7 @@ namespace DevExpress.XtraEditors
 		private void TextBox_Leave( object sender, EventArgs e )
 		{
 			// The text shows the value in its display form again.
-			if( m_Leaving ) return;
-			m_Leaving = true;
-			try { UpdateInner(); }
-			finally { m_Leaving = false; }
+			UpdateInner();
 		}
 
 		private void EditMenu_Popup( object sender, EventArgs e )
@@ -760,8 +763,19 @@ namespace DevExpress.XtraEditors
 		/// <summary>Lets the program draw the list entries.</summary>
 		public event ListBoxDrawItemEventHandler DrawItem
 		{
-			add { m_DrawItem += value; m_ComboBox.DrawMode = DrawMode.OwnerDrawFixed; }
-			remove { m_DrawItem -= value; if( m_DrawItem == null ) m_ComboBox.DrawMode = DrawMode.Normal; }
+			add { m_DrawItem += value; UpdateDrawMode(); }
+			remove { m_DrawItem -= value; UpdateDrawMode(); }
+		}
+
+		/// <summary>
+		/// Without a text editor the value is drawn by the editor itself, so a value that is no
+		/// list item still shows.
+		/// </summary>
+		private void UpdateDrawMode()
+		{
+			bool ownerDraw = m_DrawItem != null || m_ComboBox.DropDownStyle == ComboBoxStyle.DropDownList;
+			DrawMode mode = ownerDraw ? DrawMode.OwnerDrawFixed : DrawMode.Normal;
+			if( m_ComboBox.DrawMode != mode ) m_ComboBox.DrawMode = mode;
 		}
 
 		public bool IsPopupOpen { get { return m_ComboBox.DroppedDown; } }
@@ -789,6 +803,7 @@ namespace DevExpress.XtraEditors
 			if( m_ComboBox == null ) return;
 			ComboBoxStyle style = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
 			if( m_ComboBox.DropDownStyle != style ) m_ComboBox.DropDownStyle = style;
+			UpdateDrawMode();
 			m_ComboBox.MaxDropDownItems = Math.Max( 1, Math.Min( 100, Properties.DropDownRows ) );
 			// The list is filled again only if the items changed.
 			bool same = m_ComboBox.Items.Count == Properties.Items.Count;
@@ -814,6 +829,7 @@ namespace DevExpress.XtraEditors
 				string text = GetDisplayText( EditValue );
 				if( m_ComboBox.Text != text ) m_ComboBox.Text = text;
 			}
+			m_ComboBox.Invalidate();
 		}
 
 		private void ComboBox_SelectedIndexChanged( object sender, EventArgs e )
@@ -847,13 +863,20 @@ namespace DevExpress.XtraEditors
 
 		private void ComboBox_DrawItem( object sender, DrawItemEventArgs e )
 		{
-			if( e.Index < 0 || e.Index >= m_ComboBox.Items.Count ) { e.DrawBackground(); return; }
+			Color fore = ( e.State & DrawItemState.Disabled ) != 0 ? SystemColors.GrayText : e.ForeColor;
+			if( ( e.State & DrawItemState.ComboBoxEdit ) != 0 || e.Index < 0 || e.Index >= m_ComboBox.Items.Count )
+			{
+				// The edit part shows the value.
+				e.DrawBackground();
+				TextRenderer.DrawText( e.Graphics, GetDisplayText( EditValue ), m_ComboBox.Font, e.Bounds, fore, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis );
+				return;
+			}
 			object item = m_ComboBox.Items[e.Index];
 			ListBoxDrawItemEventArgs args = new ListBoxDrawItemEventArgs( e, item, Properties.Appearance.HasFont ? Properties.Appearance.Font : m_ComboBox.Font );
 			if( m_DrawItem != null ) m_DrawItem( this, args );
 			if( args.Handled ) return;
 			e.DrawBackground();
-			using( Brush b = new SolidBrush( e.ForeColor ) )
+			using( Brush b = new SolidBrush( fore ) )
 			{
 				e.Graphics.DrawString( GetDisplayText( item ), args.Appearance.Font, b, e.Bounds, args.Appearance.GetStringFormat() );
 			}

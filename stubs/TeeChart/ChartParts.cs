@@ -234,7 +234,6 @@ namespace Steema.TeeChart
             using (PrintPreviewDialog Dlg = new PrintPreviewDialog())
             {
                 Doc.DocumentName = m_Chart.Header.Text;
-                Doc.DefaultPageSettings.Landscape = true;
                 Doc.PrintPage += delegate(object sender, PrintPageEventArgs e)
                 {
                     // The chart keeps its on-screen proportions, scaled to the printable width.

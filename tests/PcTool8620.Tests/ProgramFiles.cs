@@ -19,5 +19,26 @@ namespace PcTool8620.Tests
 				File.Copy(Path.Combine(Folder, "PcTool8620.exe" + Ext), Exe + Ext, true);
 			File.Delete(Exe + ".settings.docking");
 		}
+
+		static FormMain s_MainForm;
+
+		/// <summary>
+		/// The program has one main window for its whole run (its docked windows and files live with it):
+		/// the tests share one, made on first use and never disposed.
+		/// </summary>
+		public static FormMain MainForm
+		{
+			get
+			{
+				if (s_MainForm == null)
+				{
+					Reset();
+					s_MainForm = new FormMain(new string[0]);
+					s_MainForm.Show();
+					Application.DoEvents();
+				}
+				return s_MainForm;
+			}
+		}
 	}
 }
