@@ -87,6 +87,26 @@ namespace DevExpress.XtraEditors
 
 		public AppearanceObject Appearance { get; private set; }
 		public bool FireScrollEventOnMouseWheel { get; set; }
+
+		/// <summary>The vertical scroll position; a value past either end stops at that end.</summary>
+		public new ScrollPosition VerticalScroll { get { return new ScrollPosition( this ); } }
+
+		public class ScrollPosition
+		{
+			private readonly XtraScrollableControl m_Owner;
+
+			internal ScrollPosition( XtraScrollableControl owner ) { m_Owner = owner; }
+
+			public int Value
+			{
+				get { return ((ScrollableControl)m_Owner).VerticalScroll.Value; }
+				set
+				{
+					ScrollProperties S = ((ScrollableControl)m_Owner).VerticalScroll;
+					S.Value = Math.Max( S.Minimum, Math.Min( value, Math.Max( S.Minimum, S.Maximum - S.LargeChange + 1 ) ) );
+				}
+			}
+		}
 	}
 
 	/// <summary>One side of a SplitContainerControl.</summary>

@@ -30,8 +30,6 @@ namespace PcTool8620.Tests
 			GlobalData.I.L.ReadLanguageFile(ProgramFiles.Exe + ".lng");
 			GlobalData.I.L.DefaultApplication = "PcTool";
 			LngLanguageSettings.Instance.CurrentLanguage = "EN";
-			// The program looks for its descriptions in the folder mxDDs beside the running exe.
-			CopyFolder(Path.Combine(ProgramFiles.Folder, "mxDDs"), Path.Combine(Path.GetDirectoryName(ProgramFiles.Exe), "mxDDs"));
 			GlobalData.I.Messages.Clear();
 		}
 
@@ -43,13 +41,6 @@ namespace PcTool8620.Tests
 		}
 
 		static void SetLanguage(LngLanguageFile L) { typeof(GlobalData).GetField("m_AppLngSettings", Any).SetValue(GlobalData.I, L); }
-
-		static void CopyFolder(string From, string To)
-		{
-			Directory.CreateDirectory(To);
-			foreach (string F in Directory.GetFiles(From)) File.Copy(F, Path.Combine(To, Path.GetFileName(F)), true);
-			foreach (string D in Directory.GetDirectories(From)) CopyFolder(D, Path.Combine(To, Path.GetFileName(D)));
-		}
 
 		static string MxDD(string Version) { return Path.Combine(ProgramFiles.Folder, "mxDDs", "8620", Version, "8620_" + Version + ".mxdd"); }
 

@@ -69,6 +69,9 @@ namespace PcTool8620.Tests
 		FormMain Open()
 		{
 			End();
+			// A device list file left open by a test that dropped its list is let go by the collector.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 			// FormMain reads the language file into GlobalData's language object: a fresh one, as at a real start.
 			Set("m_AppLngSettings", new LngLanguageFile());
 			FormMain Main = new FormMain(new string[0]);
