@@ -854,7 +854,7 @@ namespace PcTool8620
 
 		void MenuItemFileExit_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			Application.Exit();
+			Close();
 		}
 
 

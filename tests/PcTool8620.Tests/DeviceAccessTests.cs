@@ -75,13 +75,8 @@ namespace PcTool8620.Tests
 			Environment.SetEnvironmentVariable("SUPERCOM_COM2", m_Device["PtyLink"]);
 			m_Closer.Tick += CloseMessages;
 			m_Closer.Start();
-			if (GlobalData.I.FormMain == null || GlobalData.I.FormMain.IsDisposed)
-			{
-				ProgramFiles.Reset();
-				new FormMain(new string[0]).Show();
-			}
-			Call(GlobalData.I.FormMain, "MenuItemDeviceConnectionNew_ItemClick", null, null);
-			m_Access = GlobalData.I.FormMain.MdiChildren.OfType<FormDeviceAccess>().Single();
+			Call(ProgramFiles.MainForm, "MenuItemDeviceConnectionNew_ItemClick", null, null);
+			m_Access = ProgramFiles.MainForm.MdiChildren.OfType<FormDeviceAccess>().Single();
 		}
 
 		public void Dispose()

@@ -69,9 +69,6 @@ namespace PcTool8620.Tests
 		FormMain Open()
 		{
 			End();
-			// A device list file left open by a test that dropped its list is let go by the collector.
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			// FormMain reads the language file into GlobalData's language object: a fresh one, as at a real start.
 			Set("m_AppLngSettings", new LngLanguageFile());
 			FormMain Main = new FormMain(new string[0]);
@@ -94,7 +91,7 @@ namespace PcTool8620.Tests
 				if (((Form)F.GetValue(GlobalData.I)).IsDisposed) F.SetValue(GlobalData.I, Activator.CreateInstance(F.FieldType));
 		}
 
-		/// <summary>GlobalData's docked tool windows outlive the window, as other tests use them.</summary>
+		/// <summary>GlobalData's docked tool windows outlive the window, as the next start in this process uses them.</summary>
 		static void Detach(FormMain Main)
 		{
 			foreach (Form Tool in ToolForms.Select(F => (Form)F.GetValue(GlobalData.I)))
@@ -480,7 +477,7 @@ namespace PcTool8620.Tests
 		}
 
 		[Fact]
-		public void ExitAsksFirstWhenTheDeviceListChangedAndStaysOnNo()
+		public void ExitAsksFirstWhenTheDeviceListChangedAndStaysOnNoWithItsPanels()
 		{
 			FormMain Main = Start();
 			GlobalData.I.DeviceManagement.Changed = true;
@@ -488,8 +485,9 @@ namespace PcTool8620.Tests
 			Modal(() => Click(Main, "MenuItemFileExit_ItemClick"), F => { Asked.Add(Text(F)); Click(F, "ButtonNo_Click"); });
 			Assert.Equal(new[] { GlobalData.I.LngS("Question_DeviceManagementChangedAndNoEditRight_CloseApplication") }, Asked);
 			Assert.True(Main.Visible);
+			Assert.False(GlobalData.I.Messages.IsDisposed);
 
-			Modal(() => Main.Close(), F => Click(F, "ButtonYes_Click"));
+			Modal(() => Click(Main, "MenuItemFileExit_ItemClick"), F => Click(F, "ButtonYes_Click"));
 			Assert.True(Main.IsDisposed);
 		}
 	}
