@@ -381,6 +381,7 @@ namespace PcTool8620.Tests
 				Until(() => Get<DisplayKeyStateInfo>(m_Access, "m_DisplayKeyStateInfo").ButtonIndex == 0);
 			}
 			Until(() => Get<PictureBox>(Display(), "m_PictureBoxLedON").Visible);
+			Assert.NotNull(Get<PictureBox>(Display(), "m_PictureBoxLedON").Image);
 			Assert.Equal(255, Get<byte>(Display(), "m_LedStatusCode"));
 
 			Click("NavBarItemRemoteControlStop_LinkClicked");
