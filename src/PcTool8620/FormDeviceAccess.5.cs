@@ -705,7 +705,7 @@ namespace PcTool8620
                 StopTimeMeasurement();
                 m_TopLevelAction = DeviceAccessTopLevelAction.None;
                 // The data received so far can be kept, but only if the user agrees.
-                DialogResult dr = GlobalData.I.ShowQuestion(this, GlobalData.I.LngS("Question_Comm_UploadFileCancelled_SaveIncompleteFile"), false);
+                DialogResult dr = ShowQuestion(GlobalData.I.LngS("Question_Comm_UploadFileCancelled_SaveIncompleteFile"), false);
                 if (dr == DialogResult.Yes)
                 {
                     SaveUploadedFile(eFileType, sFileName, sBuffer);

@@ -66,6 +66,7 @@ namespace PcTool8620.Tests
 		readonly System.Windows.Forms.Timer m_Closer = new System.Windows.Forms.Timer { Interval = 50 };
 		DialogResult m_Answer = DialogResult.Yes;
 		string m_SaveAs;
+		Action m_WhileAsked;
 
 		public DeviceAccessTests(Line Line)
 		{
@@ -95,6 +96,7 @@ namespace PcTool8620.Tests
 		{
 			foreach (FormMessage Message in Application.OpenForms.OfType<FormMessage>().Where(F => F.Visible).ToList())
 			{
+				if (m_WhileAsked != null && Get<Control>(Message, "ButtonYes").Visible) m_WhileAsked();
 				m_Shown.Add(Get<Control>(Message, "MemoEditMessageShort").Text);
 				Message.DialogResult = Get<Control>(Message, "ButtonYes").Visible ? m_Answer : DialogResult.OK;
 			}
@@ -306,9 +308,22 @@ namespace PcTool8620.Tests
 			File.WriteAllText(DeviceFolder("calib/Calib.txt"), new string('x', 5000));
 			m_Answer = DialogResult.No;
 			m_SaveAs = DeviceFolder("Part.txt");
+			// the login level check falls due while the question is open: the state machine holds it back
+			bool Checked = true;
+			m_WhileAsked = () =>
+			{
+				m_WhileAsked = null;
+				m_Closer.Stop();
+				m_Access.m_LastGetLoginLevelTimeStamp = DateTime.MinValue;
+				DateTime End = DateTime.Now.AddMilliseconds(200);
+				while (DateTime.Now < End) { Application.DoEvents(); Thread.Sleep(5); }
+				Checked = m_Access.m_LastGetLoginLevelTimeStamp != DateTime.MinValue;
+				m_Closer.Start();
+			};
 			Click("ButtonStartUploadGeneric_Click");
 			Click("ButtonCancelUploadGeneric_Click");
 			Until(() => m_Shown.Contains(L("Question_Comm_UploadFileCancelled_SaveIncompleteFile")));
+			Assert.False(Checked);
 			Assert.False(File.Exists(m_SaveAs));
 
 			// a device error comes with the command's and the error's names
