@@ -65,6 +65,31 @@ namespace DevExpress.XtraEditors
 
 		public UserLookAndFeel LookAndFeel { get; private set; }
 
+		/// <summary>
+		/// With AutoSize: its content plus caption, border and padding. Mono's GroupBox adds the caption to
+		/// the current height of a filling child, so it would grow with every layout.
+		/// </summary>
+		public override Size GetPreferredSize( Size proposedSize )
+		{
+			if( !AutoSize ) return base.GetPreferredSize( proposedSize );
+			Rectangle D = DisplayRectangle;
+			Size Content = Size.Empty;
+			foreach( Control C in Controls )
+			{
+				Size S = new Size( C.Right - D.Left + C.Margin.Right, C.Bottom - D.Top + C.Margin.Bottom );
+				if( C.Dock == DockStyle.Fill )
+				{
+					S = C.GetPreferredSize( Size.Empty );
+					if( C is TableLayoutPanel ) S.Width = Math.Max( S.Width, XtraScrollableControl.SpannedWidth( (TableLayoutPanel)C ) );
+				}
+				// A child docked to a side takes the group's size along that side, so it does not count there.
+				if( C.Dock == DockStyle.Top || C.Dock == DockStyle.Bottom ) S.Width = 0;
+				if( C.Dock == DockStyle.Left || C.Dock == DockStyle.Right ) S.Height = 0;
+				Content = new Size( Math.Max( Content.Width, S.Width ), Math.Max( Content.Height, S.Height ) );
+			}
+			return Content + ( Size - D.Size );
+		}
+
 		public void BeginInit()
 		{
 		}
@@ -87,6 +112,36 @@ namespace DevExpress.XtraEditors
 
 		public AppearanceObject Appearance { get; private set; }
 		public bool FireScrollEventOnMouseWheel { get; set; }
+
+		/// <summary>An AutoSize table in it is kept wide enough for its controls that span columns.</summary>
+		protected override void OnLayout( LayoutEventArgs levent )
+		{
+			foreach( Control C in Controls )
+			{
+				if( C is TableLayoutPanel && C.AutoSize ) C.MinimumSize = new Size( SpannedWidth( (TableLayoutPanel)C ), 0 );
+			}
+			base.OnLayout( levent );
+		}
+
+		/// <summary>
+		/// The width a table needs for its controls that span columns: Mono's TableLayoutPanel leaves such a
+		/// control out of its preferred size when the span reaches its last columns.
+		/// </summary>
+		internal static int SpannedWidth( TableLayoutPanel T )
+		{
+			int[] W = T.GetColumnWidths();
+			int Width = 0;
+			if( W == null ) return 0;
+			foreach( Control C in T.Controls )
+			{
+				int Column = T.GetColumn( C ), Span = T.GetColumnSpan( C );
+				if( Span < 2 || Column < 0 || Column + Span > W.Length || !C.Visible ) continue;
+				int Outside = T.Width;
+				for( int I = Column; I < Column + Span; I++ ) Outside -= W[I];
+				Width = Math.Max( Width, Outside + ( C.AutoSize ? C.GetPreferredSize( Size.Empty ).Width : C.Width ) + C.Margin.Horizontal );
+			}
+			return Width;
+		}
 
 		/// <summary>The vertical scroll position; a value past either end stops at that end.</summary>
 		public new ScrollPosition VerticalScroll { get { return new ScrollPosition( this ); } }

@@ -256,6 +256,7 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemCheckEdit : RepositoryItem
 	{
 		private string m_Caption = "Check";
+		private bool m_AutoWidth;
 
 		public RepositoryItemCheckEdit()
 		{
@@ -268,7 +269,12 @@ namespace DevExpress.XtraEditors.Repository
 			set { m_Caption = value ?? ""; OnPropertiesChanged(); }
 		}
 
-		public bool AutoWidth { get; set; }
+		public bool AutoWidth
+		{
+			get { return m_AutoWidth; }
+			set { m_AutoWidth = value; OnPropertiesChanged(); }
+		}
+
 		public bool FullFocusRect { get; set; }
 		public StyleIndeterminate NullStyle { get; set; }
 
