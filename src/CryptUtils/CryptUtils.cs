@@ -46,7 +46,7 @@ namespace CryptUtils
                 System.Security.Cryptography.CryptoStream encStream = new System.Security.Cryptography.CryptoStream(memStream, new TripleDESCryptoServiceProvider().CreateEncryptor(key,iv), System.Security.Cryptography.CryptoStreamMode.Write);
 
                 // convert data to a byte array
-                byte[] toEncrypt = new System.Text.ASCIIEncoding().GetBytes(Data);
+                byte[] toEncrypt = System.Text.Encoding.UTF8.GetBytes(Data);
 
                 // write all data to the crypto stream and flush it
                 encStream.Write(toEncrypt, 0, toEncrypt.Length);
