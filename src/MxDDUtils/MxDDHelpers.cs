@@ -174,13 +174,16 @@ namespace MxDDUtils
 				{
 					Info.IsDefined = true;
 					Info.IsDefinedByThisObject = true;
+					Info.IsDefinedByParentObject = false;
 					if (AccessPath == "C")
 					{
 						Info.SourceIsConfigFile = true;
+						Info.SourceIsParamFile = false;
 					}
 					if (AccessPath == "P")
 					{
 						Info.SourceIsParamFile = true;
+						Info.SourceIsConfigFile = false;
 					}
 				}
 				else 
