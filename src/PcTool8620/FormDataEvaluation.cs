@@ -1772,9 +1772,9 @@ namespace PcTool8620
           Chart.View.PanelMain.Height = ChartHeight;
           Chart.View.UpdateViewIfNeeded();
           Chart.View.m_ChartTool_Cursor.Active = true;
-          // A handler is added every time this page becomes visible and is never removed here, so
-          // each chart's cursor can carry several subscriptions to CursorTool_Change after
-          // repeated visits.
+          // Any earlier handler is removed before adding, so each chart's cursor carries a single
+          // subscription to CursorTool_Change after repeated visits.
+          Chart.View.m_ChartTool_Cursor.Change -= new CursorChangeEventHandler(this.CursorTool_Change);
           Chart.View.m_ChartTool_Cursor.Change += new CursorChangeEventHandler(this.CursorTool_Change);
           Chart.View.SetBottomAxisLabelAngel(0);
         }
