@@ -82,7 +82,7 @@ namespace PcTool8620
                         case "0": StopBits = SYRAVIO.Comm.StopBits.None; break;
                         case "1": StopBits = SYRAVIO.Comm.StopBits.One; break;
                         case "1.5": StopBits = SYRAVIO.Comm.StopBits.OnePointFive; break;
-                        case "2": StopBits = SYRAVIO.Comm.StopBits.OnePointFive; break;
+                        case "2": StopBits = SYRAVIO.Comm.StopBits.Two; break;
                         default:
                             throw new Exception("Unknown stop bit string");
                     }
@@ -96,7 +96,7 @@ namespace PcTool8620
                         case "0": StopBits = SYRAVIO.Comm.StopBits.None; break;
                         case "1": StopBits = SYRAVIO.Comm.StopBits.One; break;
                         case "1.5": StopBits = SYRAVIO.Comm.StopBits.OnePointFive; break;
-                        case "2": StopBits = SYRAVIO.Comm.StopBits.OnePointFive; break;
+                        case "2": StopBits = SYRAVIO.Comm.StopBits.Two; break;
                         default:
                             throw new Exception("Unknown stop bit string");
                     }
