@@ -194,6 +194,10 @@ namespace PcTool8620 {
 
 
         private void ButtonStartUploadLogfile_Click(object sender, EventArgs e) {
+            try {
+            // control access on downloadform
+            if (!IsConnectionInitDone()) return;
+
             string Filename = TextEditSelectedLogfile.Text.Trim();
 
             // Without a selected log file no upload is started.
@@ -267,6 +271,17 @@ namespace PcTool8620 {
             m_TopLevelAction = DeviceAccessTopLevelAction.UploadLog;
             StartTimeMeasurement();
             m_SuperCommEx.UploadLogfile(Filename, SLogFileDateTimeFrom, SLogFileDateTimeTo);
+            } catch (CommException C) {
+                StopPendingOperationInfo();
+                m_TopLevelAction = DeviceAccessTopLevelAction.None;
+                ShowCommException(C);
+                return;
+            } catch (Exception ex) {
+                StopPendingOperationInfo();
+                m_TopLevelAction = DeviceAccessTopLevelAction.None;
+                ShowException(ex);
+                return;
+            }
         }
 
 
