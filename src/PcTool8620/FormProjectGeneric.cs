@@ -1996,6 +1996,9 @@ namespace PcTool8620
 			}
 			catch( Exception ex )
 			{
+				this.m_SkipTypeChangedEvent = false;
+				this.TableLayoutPanelType.ResumeLayout();
+				this.PanelParams.ResumeLayout();
 				throw new Exception( GlobalData.I.LngS( "Error_MxProjectView_ErrorCreateView" ), ex );
 			}
 
@@ -2148,7 +2151,16 @@ namespace PcTool8620
 					case MxConstants.FormProjectGenericTypes.Slot:
 						// The slot type list is rebuilt here because the possible module types can
 						// depend on the access level.
-						this.UpdateTypeComboBoxItems();
+						bool SkipTypeChangedEvent = this.m_SkipTypeChangedEvent;
+						this.m_SkipTypeChangedEvent = true;
+						try
+						{
+							this.UpdateTypeComboBoxItems();
+						}
+						finally
+						{
+							this.m_SkipTypeChangedEvent = SkipTypeChangedEvent;
+						}
 
 						if( GlobalData.I.AccessLevel >= this.m_MxProject.MxDDFile.CommonDeviceSettings.AccessRightEditableModuleType )
 						{
@@ -2690,7 +2702,7 @@ namespace PcTool8620
 									{
 										if( this.ComboBoxType.SelectedIndex == 0 )
 										{
-											UpdatedIndex = 0;
+											UpdatedIndex = 1;
 										}
 										else
 										{
