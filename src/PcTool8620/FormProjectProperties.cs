@@ -504,7 +504,8 @@ namespace PcTool8620
         {
             if (m_MxProject == null) return;
             if (m_MxProject.MxDDFile == null) return;
-            if (TextEditAuthor.Text.Length > m_MxProject.MxDDFile.CommonDeviceSettings.AuthorMaxLength)
+            string newText = Convert.ToString(e.NewValue);
+            if (newText.Length > m_MxProject.MxDDFile.CommonDeviceSettings.AuthorMaxLength)
             {
                 e.NewValue = m_MxProject.Settings["Author"].GetValue();
             }
@@ -514,10 +515,10 @@ namespace PcTool8620
                 if (m_MxProject.MxDDFile.CommonDeviceSettings.AuthorCharSet.RegExCharClass != "")
                 {
                     Regex regex = new Regex(m_MxProject.MxDDFile.CommonDeviceSettings.AuthorCharSet.RegExCharClass);
-                    Match match = regex.Match(TextEditAuthor.Text);
+                    Match match = regex.Match(newText);
                     // The match must span the whole text. For example, a letters-only class on
                     // "ab1" matches "ab", which differs from the text, so the value is reverted.
-                    if (match.Value != TextEditAuthor.Text)
+                    if (match.Value != newText)
                     {
                         e.NewValue = m_MxProject.Settings["Author"].GetValue();
                     }
@@ -561,7 +562,8 @@ namespace PcTool8620
         {
             if (m_MxProject == null) return;
             if (m_MxProject.MxDDFile == null) return;
-            if (TextEditConfigName.Text.Length > m_MxProject.MxDDFile.CommonDeviceSettings.ConfigNameMaxLength)
+            string newText = Convert.ToString(e.NewValue);
+            if (newText.Length > m_MxProject.MxDDFile.CommonDeviceSettings.ConfigNameMaxLength)
             {
                 e.NewValue = m_MxProject.Settings["ConfigName"].GetValue();
             }
@@ -570,9 +572,9 @@ namespace PcTool8620
                 if (m_MxProject.MxDDFile.CommonDeviceSettings.ConfigNameCharSet.RegExCharClass != "")
                 {
                     Regex regex = new Regex(m_MxProject.MxDDFile.CommonDeviceSettings.ConfigNameCharSet.RegExCharClass);
-                    Match match = regex.Match(TextEditConfigName.Text);
+                    Match match = regex.Match(newText);
                     // Only a first match equal to the entire text passes.
-                    if (match.Value != TextEditConfigName.Text)
+                    if (match.Value != newText)
                     {
                         e.NewValue = m_MxProject.Settings["ConfigName"].GetValue();
                     }

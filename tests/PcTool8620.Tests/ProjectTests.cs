@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using DevExpress.XtraEditors;
 using FileUtils;
 using LanguageHandler;
 using Xunit;
@@ -125,6 +126,24 @@ namespace PcTool8620.Tests
 			Assert.False(P.ConfigFileChanged || P.ActiveParamFileChanged || P.ProjectFileChanged);
 			P.Validator.StartValidation();
 			Assert.Empty(P.Validator.Items);
+		}
+
+		[Fact]
+		public void PropertiesRefuseAnAuthorOrConfigNameTooLongOrWithOtherCharacters()
+		{
+			MxProject P = new MxProject((MxProjectBase)null);
+			P.InitNewProjectFromMxDD(MxDD("A.00"));
+			using (FormProjectProperties Form = new FormProjectProperties(P))
+				foreach (string Name in new[] { "Author", "ConfigName" })
+				{
+					TextEdit Edit = (TextEdit)typeof(FormProjectProperties).GetField("TextEdit" + Name, Any).GetValue(Form);
+					Edit.Text = "Ann Lee";
+					Edit.Text = "Ann Lee!";
+					Assert.Equal("Ann Lee", P.Settings[Name].GetValue());
+					Edit.Text = new string('a', 20);
+					Assert.Equal("Ann Lee", P.Settings[Name].GetValue());
+					Assert.Equal("Ann Lee", Edit.Text);
+				}
 		}
 
 		[Fact]
