@@ -416,8 +416,8 @@ namespace PcTool8620
                 // data block.
                 Dictionary<int, MxDataPoint> MxDataPointDictionary = new Dictionary<int,MxDataPoint>();
 
-                StreamReader SR = new StreamReader(File.OpenRead(LogfileName));
                 string Text;
+                using (StreamReader SR = new StreamReader(File.OpenRead(LogfileName)))
                 while ((Text = SR.ReadLine()) != null)
                 {
                     #region --- Check for Start of Sections ---

@@ -202,10 +202,13 @@ namespace PcTool8620.Tests
 		public void LogRowsAreReadByDataTypeWithNoValueMarksAndBadCellsLeftOut()
 		{
 			MxDataEval Eval = new MxDataEval();
-			Eval.AddLogfile(WriteLog(Block("A.00", "F\tD\tS\tH", "fl\tdb\tstr\thex",
+			string Name = WriteLog(Block("A.00", "F\tD\tS\tH", "fl\tdb\tstr\thex",
 				"2024-01-01\t00:00:00\t1.5\t2.25\tOn\t1F\t99",
 				"2024-01-01\t00:00:01.250\tnA\t--\tnA\tnA",
-				"2024-01-01\t00:00:02\tx\t3\tOn\t--")));
+				"2024-01-01\t00:00:02\tx\t3\tOn\t--"));
+			Eval.AddLogfile(Name);
+			// The log is closed once read, so nothing holds it open.
+			File.Open(Name, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 			MxDataPoint[] P = Eval.DataPoints.DataPointCollection.Values.ToArray();
 			Assert.Equal(new[] { "M1 / T1 / F / IO [C]", "M1 / T1 / D", "M1 / T1 / S", "M1 / T1 / H" }, P.Select(p => p.CaptionAutoLong).ToArray());
 			Assert.Equal(new[] { 1.5, double.NaN }, P[0].ValuesDouble.Values);
