@@ -8,7 +8,7 @@ namespace SYRAVIO.Comm
 		/// cast into each other.
 		/// </summary>
 		RequestToSend			= 0x00010,	/* Supports Request To Send (RTS) signal; this is implemented in hardware. */
-		RequestToSendXOnXOff	= 0x00080
+		RequestToSendXOnXOff	= 0x00090
 	}
 
 	/*
@@ -37,9 +37,11 @@ namespace SYRAVIO.Comm
 		/* use to test dsr status only, no handshake will be done */
 		SCOMM_HANDSHAKE_DSR	= 0x0020,
 		/* DTR_XONXOFF handshaking */
-		SCOMM_HANDSHAKE_DTRXONXOFF = 0x00090,
+		SCOMM_HANDSHAKE_DTRXONXOFF = (SCOMM_HANDSHAKE_DTR |
+										SCOMM_HANDSHAKE_XONXOFF),
 		/* DSR_XONXOFF handshaking */
-		SCOMM_HANDSHAKE_DSRXONXOFF = 0x00090
+		SCOMM_HANDSHAKE_DSRXONXOFF = (SCOMM_HANDSHAKE_DSR |
+										SCOMM_HANDSHAKE_XONXOFF)
 	}
 
 	public enum InputMode : int
