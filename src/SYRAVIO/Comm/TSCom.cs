@@ -580,7 +580,7 @@ namespace SYRAVIO.Comm
 			m_ModemResult = "";
 			m_ConnectAddress = "";
 			m_ConnectTimeout = 60000;
-			m_ComType = ComType.COMTYPE_INVALID;
+			m_ComType = (ComType)rsconfig.ComType;
 			m_Priority = Priority.PRIORITY_MEDIUM;
 			m_InBufferSize = 8192;
 			m_OutBufferSize = 2048;
@@ -665,6 +665,7 @@ namespace SYRAVIO.Comm
 				if (value > 0 && !bOpen)
 				{
 					cid = value - 1;
+					Config = new TCONFIG(cid);
 				}
 			}
 			get { return cid + 1; }
@@ -1179,7 +1180,7 @@ namespace SYRAVIO.Comm
 					case ComType.COMTYPE_WINSOCK_CLIENT:
 						{
 							Config.TcpIp.GetConfig(m_ComType);
-							sSettings = string.Format("IP={0};PORT={1};MaxServerConnections={2};", Config.TcpIp.IP, Config.TcpIp.Port, Config.TcpIp.MaxServerConnections);
+							sSettings = string.Format("IP={0};PORT={1};MaxServerConnections={2};", Config.TcpIp.IP, (ushort)Config.TcpIp.Port, Config.TcpIp.MaxServerConnections);
 							break;
 						}
 				}
@@ -1266,7 +1267,7 @@ namespace SYRAVIO.Comm
 												Config.Isdn.CIPValue = Convert.ToByte(NameValue[1]);
 												break;
 											case "CIPMASK":
-												Config.Isdn.CIPMask = Convert.ToByte(NameValue[1]);
+												Config.Isdn.CIPMask = Convert.ToInt32(NameValue[1]);
 												break;
 
 										}
@@ -1294,7 +1295,7 @@ namespace SYRAVIO.Comm
 												Config.TcpIp.IP = NameValue[1];
 												break;
 											case "PORT":
-												Config.TcpIp.Port = Convert.ToInt16(NameValue[1]);
+												Config.TcpIp.Port = unchecked((short)Convert.ToUInt16(NameValue[1]));
 												break;
 											case "MAXSERVERCONNECTIONS":
 												Config.TcpIp.MaxServerConnections = Convert.ToByte(NameValue[1]);
@@ -1443,7 +1444,9 @@ namespace SYRAVIO.Comm
 				if (maxbytes == 0)
 					maxbytes = this.InBufferCount;
 
-				this.ComInput(out temp, maxbytes);
+				int read = this.ComInput(out temp, maxbytes);
+				if (read >= 0 && read < temp.Length)
+					Array.Resize(ref temp, read);
 				return temp;
 			}
 		}
