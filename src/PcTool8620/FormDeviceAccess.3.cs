@@ -477,10 +477,10 @@ namespace PcTool8620
 
                 Cursor.Current = Cursors.WaitCursor;
 
-                short TcpipPort = 0;
-                // An empty or unparsable port, or one above 32767, leaves the port at 0 without
+                ushort TcpipPort = 0;
+                // An empty or unparsable port, or one above 65535, leaves the port at 0 without
                 // any message.
-                try { TcpipPort = Convert.ToInt16(TextEditConnTcpipPort.Text); } catch { }
+                try { TcpipPort = Convert.ToUInt16(TextEditConnTcpipPort.Text); } catch { }
 
                 // The IP address is replaced by a placeholder so it is not written into error
                 // reports.

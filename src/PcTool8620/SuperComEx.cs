@@ -245,10 +245,9 @@ namespace PcTool8620
         }
 
         /// <summary>
-        /// Opens a TCP/IP connection to IP:Port. Port is a short, so only 0 to 32767 can be given,
-        /// and a negative value would appear with a minus sign in the address.
+        /// Opens a TCP/IP connection to IP:Port.
         /// </summary>
-        public int InitTcpip(int Timeout, string IP, short Port, bool bUseOwnThread)
+        public int InitTcpip(int Timeout, string IP, ushort Port, bool bUseOwnThread)
         {
             m_bConnected = false;
 

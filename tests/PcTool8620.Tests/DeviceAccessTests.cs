@@ -111,8 +111,8 @@ namespace PcTool8620.Tests
 
 		static int FreePort(string Address)
 		{
-			// The program reads the TCP port as a short.
-			for (int Port = 20000 + new Random().Next(12000); ; Port++)
+			// Above 32767, so the program must take the port as unsigned.
+			for (int Port = 40000 + new Random().Next(12000); ; Port++)
 			{
 				TcpListener Listener = new TcpListener(IPAddress.Parse(Address), Port);
 				try { Listener.Start(); Listener.Stop(); return Port; } catch (SocketException) { }
