@@ -437,9 +437,8 @@ namespace PcTool8620
 				while (true)
 				{
 					string FilePath = Project.FilePath;
-					// The name is built only from fixed parts, so a name already in use produces
-					// the same name on every pass and the loop never ends. Any change here must
-					// vary the name between passes.
+					// Each read of UnnamedFilePostfix_Param counts up, so a name already in use
+					// gives the next number on the next pass.
 					string FileName = GlobalData.I.LngS("DefaultFileName_Param") + GlobalData.I.UnnamedFilePostfix_Param + MxConstants.MxParamFileExtension;
 
 					//exit loop if no config file exists with this name
