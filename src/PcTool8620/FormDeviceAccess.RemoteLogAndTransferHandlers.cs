@@ -337,8 +337,9 @@ namespace PcTool8620
             bool RightDate = true;
             if (cmd.Errc != 0)
             {
-                // Compliance and event logs come with this code; they are still taken as valid
-                // entries, and the listing stops after them.
+                // Compliance and event logs come with this code. It is no protocol error, but the
+                // reply carries no file data (CmdGetNextLogFileName), so nothing is listed and the
+                // listing stops.
                 if (cmd.Errc == (byte)ECMDErrc.ERR_DATA_LESS_ALARM)
                 {
                     // There is a Complinace Log or an Event Log.
