@@ -195,82 +195,82 @@ namespace PcTool8620 {
 
         private void ButtonStartUploadLogfile_Click(object sender, EventArgs e) {
             try {
-            // control access on downloadform
-            if (!IsConnectionInitDone()) return;
+                // control access on downloadform
+                if (!IsConnectionInitDone()) return;
 
-            string Filename = TextEditSelectedLogfile.Text.Trim();
+                string Filename = TextEditSelectedLogfile.Text.Trim();
 
-            // Without a selected log file no upload is started.
-            if (Filename == "")
-                return;
+                // Without a selected log file no upload is started.
+                if (Filename == "")
+                    return;
 
-            m_FileTransferFileSize = 0;
-            m_FileTransferMessageIfDataReceived = "";
+                m_FileTransferFileSize = 0;
+                m_FileTransferMessageIfDataReceived = "";
 
-            // get filesize
-            foreach (SLogfileData data in m_LogfileDataCollection) {
-                if (data.Filename == Filename) {
-                    m_FileTransferFileSize = data.Filesize;
+                // get filesize
+                foreach (SLogfileData data in m_LogfileDataCollection) {
+                    if (data.Filename == Filename) {
+                        m_FileTransferFileSize = data.Filesize;
+                    }
                 }
-            }
             
-            //Date from
-            SLogFileDateTime SLogFileDateTimeFrom = new SLogFileDateTime();
-            // An open start is sent as the minimum date and an open end as the maximum, so one
-            // request shape covers full and partial uploads.
-            if (CheckEditUploadLogfileFromStart.Checked) {
-                SLogFileDateTimeFrom.SetMinValue();
-            } else {
-                SLogFileDateTimeFrom.Year = (UInt16)DateEditUploadLogfileStart.DateTime.Year;
-                SLogFileDateTimeFrom.Month = (byte)DateEditUploadLogfileStart.DateTime.Month;
-                SLogFileDateTimeFrom.Day = (byte)DateEditUploadLogfileStart.DateTime.Day;
-                SLogFileDateTimeFrom.Hour = (byte)DateEditUploadLogfileStart.DateTime.Hour;
-                SLogFileDateTimeFrom.Minute = (byte)DateEditUploadLogfileStart.DateTime.Minute;
-                SLogFileDateTimeFrom.Second = (byte)DateEditUploadLogfileStart.DateTime.Second;
-                // With a start date the device returns only part of the file, so the listed file
-                // size no longer predicts the transfer length and is dropped.
-                m_FileTransferFileSize = 0;
-            }
-            //Date to
-            SLogFileDateTime SLogFileDateTimeTo = new SLogFileDateTime();
-            if (CheckEditUploadLogfileToEnd.Checked) {
-                SLogFileDateTimeTo.SetMaxValue();
-            } else {
-                SLogFileDateTimeTo.Year = (UInt16)DateEditUploadLogfileEnd.DateTime.Year;
-                SLogFileDateTimeTo.Month = (byte)DateEditUploadLogfileEnd.DateTime.Month;
-                SLogFileDateTimeTo.Day = (byte)DateEditUploadLogfileEnd.DateTime.Day;
-                SLogFileDateTimeTo.Hour = (byte)DateEditUploadLogfileEnd.DateTime.Hour;
-                SLogFileDateTimeTo.Minute = (byte)DateEditUploadLogfileEnd.DateTime.Minute;
-                SLogFileDateTimeTo.Second = (byte)DateEditUploadLogfileEnd.DateTime.Second;
-                // The same applies to an end date: a bounded range makes the listed size
-                // meaningless for progress.
-                m_FileTransferFileSize = 0;
-            }
+                //Date from
+                SLogFileDateTime SLogFileDateTimeFrom = new SLogFileDateTime();
+                // An open start is sent as the minimum date and an open end as the maximum, so one
+                // request shape covers full and partial uploads.
+                if (CheckEditUploadLogfileFromStart.Checked) {
+                    SLogFileDateTimeFrom.SetMinValue();
+                } else {
+                    SLogFileDateTimeFrom.Year = (UInt16)DateEditUploadLogfileStart.DateTime.Year;
+                    SLogFileDateTimeFrom.Month = (byte)DateEditUploadLogfileStart.DateTime.Month;
+                    SLogFileDateTimeFrom.Day = (byte)DateEditUploadLogfileStart.DateTime.Day;
+                    SLogFileDateTimeFrom.Hour = (byte)DateEditUploadLogfileStart.DateTime.Hour;
+                    SLogFileDateTimeFrom.Minute = (byte)DateEditUploadLogfileStart.DateTime.Minute;
+                    SLogFileDateTimeFrom.Second = (byte)DateEditUploadLogfileStart.DateTime.Second;
+                    // With a start date the device returns only part of the file, so the listed file
+                    // size no longer predicts the transfer length and is dropped.
+                    m_FileTransferFileSize = 0;
+                }
+                //Date to
+                SLogFileDateTime SLogFileDateTimeTo = new SLogFileDateTime();
+                if (CheckEditUploadLogfileToEnd.Checked) {
+                    SLogFileDateTimeTo.SetMaxValue();
+                } else {
+                    SLogFileDateTimeTo.Year = (UInt16)DateEditUploadLogfileEnd.DateTime.Year;
+                    SLogFileDateTimeTo.Month = (byte)DateEditUploadLogfileEnd.DateTime.Month;
+                    SLogFileDateTimeTo.Day = (byte)DateEditUploadLogfileEnd.DateTime.Day;
+                    SLogFileDateTimeTo.Hour = (byte)DateEditUploadLogfileEnd.DateTime.Hour;
+                    SLogFileDateTimeTo.Minute = (byte)DateEditUploadLogfileEnd.DateTime.Minute;
+                    SLogFileDateTimeTo.Second = (byte)DateEditUploadLogfileEnd.DateTime.Second;
+                    // The same applies to an end date: a bounded range makes the listed size
+                    // meaningless for progress.
+                    m_FileTransferFileSize = 0;
+                }
 
 
-            // A known file size is kept only when both ends of the range are open. The device then
-            // sends the whole file and the status bar can show real byte progress. Any explicit
-            // date bound has already reset the size to zero, so an indeterminate bar is shown
-            // instead.
-            if (m_FileTransferFileSize != 0) {
-                StartPendingOperationInfo(GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLog"), true, false);
+                // A known file size is kept only when both ends of the range are open. The device then
+                // sends the whole file and the status bar can show real byte progress. Any explicit
+                // date bound has already reset the size to zero, so an indeterminate bar is shown
+                // instead.
+                if (m_FileTransferFileSize != 0) {
+                    StartPendingOperationInfo(GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLog"), true, false);
 
-                StatusBarProgressBar.Minimum = 0;
-                // The maximum is an int, so the file size is narrowed here. The progress value is
-                // counted in the same unit as the file size.
-                StatusBarProgressBar.Maximum = (int)m_FileTransferFileSize;
+                    StatusBarProgressBar.Minimum = 0;
+                    // The maximum is an int, so the file size is narrowed here. The progress value is
+                    // counted in the same unit as the file size.
+                    StatusBarProgressBar.Maximum = (int)m_FileTransferFileSize;
 
-            } else {
-                // The upload message is held back until data actually arrives. Until then the user
-                // sees the "assembling data" text, because the device first has to gather the
-                // records for the range.
-                m_FileTransferMessageIfDataReceived = GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLog");
-                StartPendingOperationInfo(GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLogAssembleData"), false, true);
-            }
+                } else {
+                    // The upload message is held back until data actually arrives. Until then the user
+                    // sees the "assembling data" text, because the device first has to gather the
+                    // records for the range.
+                    m_FileTransferMessageIfDataReceived = GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLog");
+                    StartPendingOperationInfo(GlobalData.I.LngS("Comm_StatusBarMessage_UploadingLogAssembleData"), false, true);
+                }
 
-            m_TopLevelAction = DeviceAccessTopLevelAction.UploadLog;
-            StartTimeMeasurement();
-            m_SuperCommEx.UploadLogfile(Filename, SLogFileDateTimeFrom, SLogFileDateTimeTo);
+                m_TopLevelAction = DeviceAccessTopLevelAction.UploadLog;
+                StartTimeMeasurement();
+                m_SuperCommEx.UploadLogfile(Filename, SLogFileDateTimeFrom, SLogFileDateTimeTo);
             } catch (CommException C) {
                 StopPendingOperationInfo();
                 m_TopLevelAction = DeviceAccessTopLevelAction.None;
