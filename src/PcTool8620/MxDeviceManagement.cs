@@ -210,6 +210,7 @@ namespace PcTool8620
 					try
 					{
 						XmlDocument Doc = new XmlDocument();
+						m_FileStreamStandardFile.Seek(0, SeekOrigin.Begin);
 						Doc.Load(m_FileStreamStandardFile);
 						Load(Doc, AddDeviceMode.AddWithoutCondition);
 					}
@@ -238,10 +239,6 @@ namespace PcTool8620
 		{			
 			try
 			{
-				m_Devices.Clear();
-				m_Changed = true;
-				m_LastModifiedTimestamp = System.DateTime.Now;
-
 				// Allow loading from auto backup file
 				if( File.Exists( FileName ) )
 				{
@@ -254,11 +251,13 @@ namespace PcTool8620
 					{
 						m_FileStreamStandardFile.Seek(0, SeekOrigin.Begin);
 						Doc.Load(m_FileStreamStandardFile);
+						m_Devices.Clear();
 						Load(Doc, AddDeviceMode.AddWithoutCondition);
 					}
 					else
 					{
 						Doc.Load(FileName);
+						m_Devices.Clear();
 						Load(Doc, AddDeviceMode.AddWithoutCondition);
 					}
 

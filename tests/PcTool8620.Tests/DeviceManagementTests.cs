@@ -160,6 +160,8 @@ namespace PcTool8620.Tests
 			string Text = File.ReadAllText(m_File);
 			Assert.DoesNotContain("1111", Text);
 			Assert.DoesNotContain("3333", Text);
+			List.LoadFromStandardFile();
+			Assert.Equal("Lab", Names());
 
 			Restart();
 			MxDeviceManagementDevice Device = List.GetUniqueDevice("8620", "100001");
@@ -215,12 +217,18 @@ namespace PcTool8620.Tests
 		public void FileThatIsNoDevicesFileIsRefusedAndTheListStays()
 		{
 			MxDeviceManagementDevice Device = AddDevice("Lab", "100001");
+			List.SaveToStandardFile();
 			string Other = m_File + ".txt";
 			try
 			{
 				File.WriteAllText(Other, "Device;8620;100001");
 				Exception Exc = Assert.Throws<Exception>(() => List.LoadFromImportFile(Other, AddDeviceMode.AddWithoutCondition));
 				Assert.Equal(GlobalData.I.LngS("Error_DeviceManagement_LoadFromImportFileError"), Exc.Message);
+				Exc = Assert.Throws<Exception>(() => List.LoadFromAutoBackupFile(Other));
+				Assert.Equal(GlobalData.I.LngS("Error_DeviceManagement_LoadFromBackupFileError"), Exc.Message);
+				List.LoadFromAutoBackupFile(Other + ".missing");
+				Assert.Same(Device, List.Devices.Values.Single());
+				Assert.False(List.Changed);
 				File.WriteAllText(Other, "<Settings><Devices><Device MasterData_DeviceID=\"1\"/></Devices></Settings>");
 				List.LoadFromImportFile(Other, AddDeviceMode.AddWithoutCondition);
 				Assert.Same(Device, List.Devices.Values.Single());
