@@ -1294,12 +1294,15 @@ namespace PcTool8620
                 //are returned via member of class command
                 if (!cmd.Synchronized)
                 {
-                    // The original exception is kept as InnerException, and the message names the
+                    // A CommException goes on as it is, so the caller can resend on a checksum
+                    // error. Others keep the original as InnerException, and the message names the
                     // command ID.
+                    if (ex is CommException) throw;
                     throw new System.Exception("Error in SuperComEx::HandleResponse(...). Command: " + cmd.ID.ToString(), ex);
                 }
                 else
                 {
+                    cmd.Error = ex as CommException ?? new CommException(ECommlibErrors.INTERNAL_ERROR, cmd, ex);
                     m_bDoSyncWaitingLoop = false;
                 }
             }

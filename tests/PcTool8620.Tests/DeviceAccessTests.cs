@@ -499,5 +499,50 @@ namespace PcTool8620.Tests
 			Assert.Equal(new[] { "1.0", "512" }, new[] { Text("TextEditDeviceInfoProtocolVersion"), Text("TextEditDeviceInfoProtocolMaxLength") });
 			Assert.Contains(L("Comm_CmdName_0x0020"), Assert.Single(m_Shown));
 		}
+
+		[Fact]
+		public void AReplyTooShortForItsCommandIsReportedAsInvalidDataAlsoToAWaitingCaller()
+		{
+			// A device that answers every request with a single data byte.
+			TcpListener Fake = new TcpListener(IPAddress.Parse(m_Device["TcpAddress"]), FreePort(m_Device["TcpAddress"]));
+			Fake.Start();
+			Thread Answering = new Thread(() =>
+			{
+				try
+				{
+					for (; ; )
+					{
+						NetworkStream Stream = Fake.AcceptTcpClient().GetStream();
+						new Thread(() =>
+						{
+							byte[] Frame = new byte[64];
+							try
+							{
+								while (Stream.Read(Frame, 0, Frame.Length) > 0)
+								{
+									byte[] Answer = Ack(Reply(Frame[5] | Frame[6] << 8, 9));
+									Stream.Write(Answer, 0, Answer.Length);
+								}
+							}
+							catch (IOException) { }
+						}) { IsBackground = true }.Start();
+					}
+				}
+				catch (SocketException) { }
+			});
+			Answering.IsBackground = true;
+			Answering.Start();
+			int Port = ((IPEndPoint)Fake.LocalEndpoint).Port;
+			ConnectTcp(Port);
+			Until(() => m_Shown.Count > 0);
+			Assert.Contains(L("Comm_CmdName_0x0000"), Assert.Single(m_Shown));
+
+			using (SuperComEx Waiting = new SuperComEx(m_Access))
+			{
+				Waiting.InitTcpip(3000, m_Device["TcpAddress"], (ushort)Port, false);
+				Assert.Equal((uint)ECommlibErrors.INVALID_RESPONSE_DATA, Assert.Throws<CommException>(() => Waiting.ReadDeviceInfo()).Errc);
+			}
+			Fake.Stop();
+		}
 	}
 }
