@@ -548,11 +548,11 @@ namespace SYRAVIO.Comm
 		{
 			get
 			{
-				return SCom.InBufferCount;
+				return SCom.InBufferSize;
 			}
 			set
 			{
-				SCom.InBufferCount = value;
+				SCom.InBufferSize = value;
 			}
 		}
 
@@ -564,11 +564,11 @@ namespace SYRAVIO.Comm
 		{
 			get
 			{
-				return SCom.OutBufferCount;
+				return SCom.OutBufferSize;
 			}
 			set
 			{
-				SCom.OutBufferCount = value;
+				SCom.OutBufferSize = value;
 			}
 		}
 
