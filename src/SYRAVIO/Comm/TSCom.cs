@@ -2255,15 +2255,10 @@ namespace SYRAVIO.Comm
 					}
 				case 5:
 					{
-						string FileName = e.FileName;
-						if (FileName.Contains(":") || FileName[0] == '\\' || FileName[0] == '/')
-						{
-							// okay
-						}
-						else
-						{
-							e.FileName = m_DownLoadDir + FileName;
-						}
+						// The name comes from the sending side: only its last part is taken, so the
+						// file is written into the download folder.
+						string FileName = System.IO.Path.GetFileName(e.FileName);
+						e.FileName = m_DownLoadDir + FileName;
 						m_FileName = e.FileName;
 						SetFileFlags(e);
 						break;
